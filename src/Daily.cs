@@ -38,7 +38,7 @@ public class Daily : MonoBehaviour {
 				Debug.Log(currentTime + " and = " + ts);
 			}
 
-			void CloseJibunCanvas(){
+			public void CloseJibunCanvas(){
 				
 				previousTime = DateTime.Now;
 				jibunCanvas.SetActive(false);
