@@ -62,8 +62,14 @@ public class Host
                 Input.keys.Add(Enum.Parse<KeyCode>(arg));
                 return;
             case "show":
-                if (arg == null) Show(); else Show(Object(arg));
+                if (arg == null) Show(); else Show(arg);
                 return;
+            case "click":
+            case "enter":
+            case "hit":
+                break;
+            default:
+                throw new ArgumentException("unknown command " + words[0]);
         }
         var target = Object(arg);
         switch (words[0])
@@ -71,7 +77,8 @@ public class Host
             case "click" when words.Length > 2:
                 var script = target.GetComponents<Component>().FirstOrDefault(c => c.GetType().GetMethod(words[2]) != null)
                     ?? throw new ArgumentException($"{arg} has no method {words[2]}");
-                script.GetType().GetMethod(words[2]).Invoke(script, null);
+                var result = script.GetType().GetMethod(words[2]).Invoke(script, null);
+                if (result != null) Console.WriteLine(result);
                 break;
             case "click":
                 (target.GetComponent<Button>() ?? throw new ArgumentException(arg + " is no button")).onClick.Invoke();
@@ -86,8 +93,6 @@ public class Host
                 Engine.Send(player, "OnCollisionEnter", new Collision(target));
                 Engine.Send(target, "OnCollisionEnter", new Collision(player));
                 break;
-            default:
-                throw new ArgumentException("unknown command " + words[0]);
         }
         Engine.EndOfFrame();
     }
@@ -111,17 +116,26 @@ public class Host
     {
         var p = Object("Player").GetComponent<PlayerController>();
         var music = Object("BGM").GetComponent<AudioSource>();
-        Console.WriteLine($"score {p.scoreText.text}, level {p.levelText.text}, coins {p.coinCountText.text}, " +
+        Console.WriteLine($"score {p.scoreText.text}, level {p.levelText.text}, coins {p.coinCount} shown as {p.coinCountText.text}, " +
             $"motivation '{p.scoreMotivationText.text}', high score {p.highScore}");
-        Console.WriteLine($"player {p.jibunXform.position}, camera {Object("MainCamera").transform.position}, time scale {Time.timeScale}, " +
+        Console.WriteLine($"speed {p.forwardSpeed} x{p.SpeedModifier}, sideways {p.horzSpeed}, player {p.jibunXform.position}, camera {Object("MainCamera").transform.position}, time scale {Time.timeScale}, " +
             $"music {music.clip?.name} at volume {music.volume}, look {p.theSleekRender.settings?.name}, ball {p.jibunEquippedPlayah?.name}");
         Console.WriteLine("active: " + string.Join(", ", Shown.Where(n => Find(n)?.activeInHierarchy == true)));
     }
 
-    static void Show(GameObject go)
+    /// <summary>Every active object of that name (the pools' rings share one), else the first.</summary>
+    static void Show(string name)
     {
-        var text = go.GetComponent<Text>()?.text ?? go.GetComponent<TextMesh>()?.text;
-        Console.WriteLine($"{go.name}: active {go.activeInHierarchy}, tag {go.tag}, position {go.transform.position}, " +
-            $"scale {go.transform.localScale}" + (text == null ? "" : $", text '{text}'"));
+        var all = Engine.Objects.Where(o => o.name == name && o.activeInHierarchy).DefaultIfEmpty(Object(name));
+        foreach (var go in all)
+        {
+            var text = go.GetComponent<Text>()?.text ?? go.GetComponent<TextMesh>()?.text;
+            var animator = go.GetComponent<Animator>();
+            var collider = go.GetComponent<Collider>();
+            Console.WriteLine($"{go.name}: active {go.activeInHierarchy}, tag {go.tag}, position {go.transform.position}, " +
+                $"scale {go.transform.localScale}" + (text == null ? "" : $", text '{text}'") +
+                (animator == null ? "" : $", animator {(animator.enabled ? "on" : "off")} {animator.runtimeAnimatorController?.name}") +
+                (collider == null ? "" : $", trigger {collider.isTrigger}"));
+        }
     }
 }

@@ -39,7 +39,7 @@ public abstract class GameTest : IDisposable
     /// <summary>Runs host commands and returns what they printed.</summary>
     protected string Run(params string[] commands) => Capture(() => Array.ForEach(commands, host.Run));
 
-    string Capture(Action action)
+    protected string Capture(Action action)
     {
         int start = output.GetStringBuilder().Length;
         action();

@@ -145,9 +145,7 @@ public class RuleTests : GameTest
     {
         Launch();
         Run("click DailyCloseButton");
-        string said = Run("frames 1");
-        Obj("DailyCanvasGO").SetActive(true);
-        Assert.DoesNotContain("Welcome back", said + Run("frames 1"));
+        Assert.DoesNotContain("Welcome back", Capture(() => Obj("DailyCanvasGO").SetActive(true)));
     }
 
     [Fact]
