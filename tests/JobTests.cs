@@ -132,6 +132,10 @@ public class JobTests : GameTest
         Launch();
         BeginRun();
         float y = Player.jibunXform.position.y;
+        Run("enter TimeText");
+        Assert.Equal("Level", Player.scoreMotivationText.text);
+        Run("enter LevelUpText");
+        Assert.Equal("Up!", Player.scoreMotivationText.text);
         Run("enter LevelUpRingGO");
         Assert.Equal(1, LM.currentLevel);
         Assert.Equal("1", Player.levelText.text);
