@@ -148,11 +148,7 @@ namespace UnityEngine
             set => localPosition = parent == null ? value : Quaternion.Inverse(parent.rotation) * (value - parent.position);
         }
 
-        public Quaternion rotation
-        {
-            get => parent == null ? localRotation : parent.rotation * localRotation;
-            set => localRotation = parent == null ? value : Quaternion.Inverse(parent.rotation) * value;
-        }
+        public Quaternion rotation => parent == null ? localRotation : parent.rotation * localRotation;
     }
 
     public class Behaviour : Component
@@ -165,7 +161,6 @@ namespace UnityEngine
         internal MonoBehaviour owner;
         internal IEnumerator routine;
         internal double resumeAt;
-        internal bool realtime;
         internal int frame;
     }
 
@@ -174,8 +169,6 @@ namespace UnityEngine
         internal bool awoken, started;
 
         public Coroutine StartCoroutine(IEnumerator routine) => Engine.Run(this, routine);
-
-        public void StopAllCoroutines() => Engine.coroutines.RemoveAll(c => c.owner == this);
     }
 
     public class WaitForSeconds
@@ -254,7 +247,7 @@ namespace UnityEngine
                     body.transform.position = body.transform.position + body.velocity * Time.deltaTime;
             Send("Update");
             foreach (var c in coroutines.ToList())
-                if (coroutines.Contains(c) && c.frame < frameCount && (c.realtime ? realTime : Time.now) + 1e-6 >= c.resumeAt)
+                if (coroutines.Contains(c) && c.frame < frameCount && (c.routine.Current is WaitForSecondsRealtime ? realTime : Time.now) + 1e-6 >= c.resumeAt)
                     Advance(c);
             Send("LateUpdate");
             EndOfFrame();
@@ -379,7 +372,6 @@ namespace UnityEngine
                 return;
             }
             c.frame = frameCount;
-            c.realtime = c.routine.Current is WaitForSecondsRealtime;
             c.resumeAt = c.routine.Current switch
             {
                 WaitForSeconds w => Time.now + w.seconds,
