@@ -71,7 +71,7 @@ public class Host
             default:
                 throw new ArgumentException("unknown command " + words[0]);
         }
-        var target = Object(arg);
+        var target = Live(arg);
         switch (words[0])
         {
             case "click" when words.Length > 2:
@@ -84,7 +84,7 @@ public class Host
                 (target.GetComponent<Button>() ?? throw new ArgumentException(arg + " is no button")).onClick.Invoke();
                 break;
             case "enter":
-                var by = Object(words.Length > 2 ? words[2] : "Player");
+                var by = Live(words.Length > 2 ? words[2] : "Player");
                 Engine.Send(target, "OnTriggerEnter", ColliderOf(by));
                 Engine.Send(by, "OnTriggerEnter", ColliderOf(target));
                 break;
@@ -109,6 +109,9 @@ public class Host
     }
 
     static GameObject Object(string name) => (name == null ? null : Find(name)) ?? throw new ArgumentException("no object " + name);
+
+    /// <summary>An object a contact or a click can reach: one that is active in the hierarchy.</summary>
+    static GameObject Live(string name) => Object(name) is var go && go.activeInHierarchy ? go : throw new ArgumentException(name + " is not active");
 
     static Collider ColliderOf(GameObject go) => go.GetComponent<Collider>() ?? go.AddComponent<Collider>();
 

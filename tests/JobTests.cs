@@ -172,11 +172,15 @@ public class JobTests : GameTest
     {
         Launch();
         BeginRun();
-        Run("enter MiddleCube", "enter MiddleCube");
+        Run("enter MiddleCube");
         Assert.Equal(88888889, Player.coinCount);
         Assert.False(Active("MiddleCube"));
         Assert.True(Active("MiddleCubePS"));
+        Obj("MiddleCube").SetActive(true);
+        Run("enter MiddleCube");
+        Assert.Equal(88888889, Player.coinCount);
         Seconds(0.25f);
+        Obj("MiddleCube").SetActive(true);
         Run("enter MiddleCube");
         Assert.Equal(88888890, Player.coinCount);
         var ring = ActiveRings[0];
@@ -336,7 +340,7 @@ public class JobTests : GameTest
         ZPlayerPrefs.SetInt("HighScore", 7);
         Get<GooglePlayScript>("GPSignIn").ReportingScore();
         Assert.Contains("best 7", Run("click mainMenuRankingButton"));
-        Assert.Contains("best 7", Run("click pauseMenuRankingButton"));
+        Assert.Contains("best 7", Run("click LevelManager OpenPauseMenu", "click pauseMenuRankingButton"));
     }
 
     [Fact]

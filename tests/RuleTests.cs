@@ -35,6 +35,7 @@ public class RuleTests : GameTest
     public void LevelUp_ForwardSpeedByLevel(int level, float speed)
     {
         Launch();
+        BeginRun();
         LM.currentLevel = level - 1;
         Run("enter LevelUpRingGO");
         Assert.Equal(speed, Player.forwardSpeed);
@@ -87,6 +88,7 @@ public class RuleTests : GameTest
     public void Score_MotivationWordByScore(int score, string word)
     {
         Launch();
+        BeginRun();
         Player.scoreInt = score - 1;
         Run("enter Ring1(Clone)");
         Assert.Equal(word, Player.scoreMotivationText.text);
@@ -96,6 +98,7 @@ public class RuleTests : GameTest
     public void Score_NoPerfectBelowSix()
     {
         Launch();
+        BeginRun();
         Player.scoreInt = 5;
         Run("enter FirstRingCenter");
         Assert.True(Active("scoreMotivationGO"));
