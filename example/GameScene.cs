@@ -13,7 +13,7 @@ public static class GameScene
     // Values a scene would hold; these are the host's own.
     public const int StartingPoolSize = 10;
     public const float RingHideSeconds = 3f;
-    public const int CardPriceStep = 1500000;
+    public const int CardPriceStep = 10;
     public const float MusicClipSeconds = 120f;
 
     static readonly string[] CardColours = { "Green", "Purple", "Yellow", "White" };

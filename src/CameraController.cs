@@ -52,10 +52,10 @@ public class CameraController : MonoBehaviour {
 		}
 			
 				triggerOnce = true;
-			}
 
-			yield return dirtyLensTimer;
-			triggerOnce = false;
+				yield return dirtyLensTimer;
+				triggerOnce = false;
+			}
 
 		}
 	}

@@ -210,7 +210,7 @@ public class PlayerController : MonoBehaviour
         }
         else
         {
-            coinCount = 88888888;
+            coinCount = 0;
         }
 
         UpdateCoinText();

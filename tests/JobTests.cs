@@ -9,9 +9,9 @@ public class JobTests : GameTest
     public void Launch_LoadsSavesAndStartsEverything()
     {
         Launch();
-        Assert.Equal(88888888, Player.coinCount);
+        Assert.Equal(0, Player.coinCount);
         Assert.Equal(0, Player.highScore);
-        Assert.Equal("88.888885M", Player.coinCountText.text);
+        Assert.Equal("0", Player.coinCountText.text);
         Assert.Equal("Ball0(Clone)", Player.jibunEquippedPlayah.name);
         Assert.Same(Obj("jibunChild").transform, Player.jibunEquippedPlayah.transform.parent);
         Assert.True(Active("NoAdsButton1") && Active("NoAdsButton2"));
@@ -173,16 +173,16 @@ public class JobTests : GameTest
         Launch();
         BeginRun();
         Run("enter MiddleCube");
-        Assert.Equal(88888889, Player.coinCount);
+        Assert.Equal(1, Player.coinCount);
         Assert.False(Active("MiddleCube"));
         Assert.True(Active("MiddleCubePS"));
         Obj("MiddleCube").SetActive(true);
         Run("enter MiddleCube");
-        Assert.Equal(88888889, Player.coinCount);
+        Assert.Equal(1, Player.coinCount);
         Seconds(0.25f);
         Obj("MiddleCube").SetActive(true);
         Run("enter MiddleCube");
-        Assert.Equal(88888890, Player.coinCount);
+        Assert.Equal(2, Player.coinCount);
         var ring = ActiveRings[0];
         Run("enter Ring1(Clone)");
         Seconds(GameScene.RingHideSeconds - 0.1f);
@@ -204,7 +204,7 @@ public class JobTests : GameTest
         Assert.True(Player.jibunRB.isKinematic);
         Assert.Equal("PauseMenuSetting", Player.theSleekRender.settings.name);
         Assert.Equal(1, ZPlayerPrefs.GetInt("HighScore"));
-        Assert.Equal(88888889, ZPlayerPrefs.GetInt("CoinCount"));
+        Assert.Equal(1, ZPlayerPrefs.GetInt("CoinCount"));
         Assert.Contains("[ads] shown: video", said);
         Assert.Contains("best 1", Run("click restartMenuRankingButton"));
     }
@@ -293,10 +293,11 @@ public class JobTests : GameTest
     [Fact]
     public void BuyBall_SpendsCoinsAndUnlocks()
     {
+        ZPlayerPrefs.SetInt("CoinCount", 3 * GameScene.CardPriceStep + 5);
         Launch();
         Run("click LevelManager OpenBallSelectionMenu", "frames 1");
         Run("click Card3 UnlockButton");
-        Assert.Equal(88888888 - 3 * GameScene.CardPriceStep, Player.coinCount);
+        Assert.Equal(5, Player.coinCount);
         Assert.Equal(Player.coinCount, ZPlayerPrefs.GetInt("CoinCount"));
         Assert.Equal(1, ZPlayerPrefs.GetInt(GameScene.UnlockKey(3)));
         Assert.True(Active("Card3UnlockedButton") && Active("Card3UnlockedBall") && Active("Card3UnlockedPS"));
