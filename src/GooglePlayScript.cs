@@ -54,8 +54,6 @@ public class GooglePlayScript : MonoBehaviour {
 
 	}
 
-	static System.Action<bool> xf;
-
 	public void OnConnectClick ()
 	{
 		Social.localUser.Authenticate (delegate (bool success){ 
